@@ -1,0 +1,103 @@
+using System;
+using System.Net;
+using System.Windows.Forms;
+using System.Threading;
+
+namespace ai_negoce
+{
+    public partial class downloading_runtime : Form
+    {
+        string sourcePath;
+    
+        DateTime lastUpdate;
+        long lastBytes = 0;
+
+        public downloading_runtime(string sourcePath)
+        {
+            this.sourcePath = sourcePath;
+            ///   * on cas ou le raccourci n'est pas valide
+            /// ce potentiel problmème est résolue
+            ///  Soucis est réglé par une simple assurance
+            this.sourcePath = sourcePath.Replace("\\NEGOCE", "");
+            this.sourcePath = sourcePath.Replace("\\Negoce", "");
+            this.sourcePath = sourcePath.ToLower().Replace("\\negoce", "");
+
+            InitializeComponent();
+        }
+
+        private void downloading_runtime_Load(object sender, EventArgs e)
+        {
+            start_Downloading();
+        }
+
+        private  void start_Downloading()
+        {
+            WebClient webClient = new WebClient();
+            ServicePointManager.Expect100Continue = true;
+            ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
+
+            using (WebClient wc = new WebClient())
+            {
+                wc.DownloadProgressChanged += wc_DownloadProgressChanged;
+                wc.DownloadFileAsync(
+                // Param1 = Link of file
+                       new System.Uri("https://vendor.example/wp-content/uploads/2021/11/RUNTIME19.rar"),
+                       // Param2 = Path to save
+                                    sourcePath +  "\\RUNTIME19.rar"
+                                   );
+              
+            }
+
+
+        }
+
+        private  void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+
+            this.sizeOfFile.Text = (Convert.ToInt64(e.TotalBytesToReceive / (1024F * 1024F))
+                .ToString("F1")) + "Mb";
+
+            this.progressBarPlus1.Value =  e.ProgressPercentage;
+
+
+            if (this.progressBarPlus1.Value == this.progressBarPlus1.Maximum)
+            {
+                extract_file();
+                this.Close();
+            }
+
+
+        }
+        private void extract_file()
+        {
+            Thread.Sleep(1000);
+            var archive = NUnrar.Archive.RarArchive.Open(sourcePath + "\\RUNTIME19.rar");
+            var outputFolder = sourcePath + "\\RUNTIME19\\";
+
+            if (!(System.IO.Directory.Exists(outputFolder)))
+            {
+                System.IO.Directory.CreateDirectory(outputFolder);
+
+            }
+
+            foreach (var entry in archive.Entries)
+            {
+
+                try
+                {
+                    var fileName = System.IO.Path.GetFileName(entry.FilePath);
+                    entry.WriteToFile(outputFolder + fileName, NUnrar.Common.ExtractOptions.Overwrite | NUnrar.Common.ExtractOptions.ExtractFullPath);
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("extract_file");
+                }
+
+            }
+        }
+
+
+
+
+    }
+}
