@@ -62,13 +62,14 @@ namespace ai_negoce
 
             if (this.progressBarPlus1.Value == this.progressBarPlus1.Maximum)
             {
-                extract_file();
+                extract_file(sourcePath);
                 this.Close();
             }
 
 
         }
-        private void extract_file()
+        /// Extrait RUNTIME19.rar du dossier sourcePath dans son sous-dossier RUNTIME19.
+        internal static void extract_file(string sourcePath)
         {
             Thread.Sleep(1000);
             var archive = NUnrar.Archive.RarArchive.Open(sourcePath + "\\RUNTIME19.rar");
