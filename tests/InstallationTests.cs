@@ -1,4 +1,5 @@
 using Microsoft.Win32;
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -25,11 +26,11 @@ namespace ai_negoce.Tests
         }
 
         /// Lance le formulaire comme le démarrage ; une fois l'installation finie (Shown),
-        /// relève son état puis clique sur "Terminer".
-        static (bool[] coches, int barre, bool terminer, bool ferme) Installer(string installation)
+        /// relève son état puis clique sur "Terminer". Les boîtes de message sont fermées et comptées.
+        static (bool[] coches, int barre, bool terminer, bool ferme, int messages) Installer(string installation)
         {
             ai_negoce form = Program.creer_formulaire(installation);
-            var etat = (coches: new bool[0], barre: 0, terminer: false, ferme: false);
+            var etat = (coches: new bool[0], barre: 0, terminer: false, ferme: false, messages: 0);
             form.Shown += (s, e) =>
             {
                 etat.coches = new[] { "netFrameworkCheck", "VisualCPPCheck", "pbRuntimeCheck" }
@@ -39,7 +40,7 @@ namespace ai_negoce.Tests
                 etat.terminer = terminer.Enabled;
                 form.BeginInvoke((MethodInvoker)terminer.PerformClick);
             };
-            Application.Run(form);
+            etat.messages = Poste.FermerLesMessages(() => Application.Run(form));
             etat.ferme = form.IsDisposed;
             return etat;
         }
@@ -80,11 +81,35 @@ namespace ai_negoce.Tests
                 "msiexec /i " + t + "/PBCLTRT190.msi /quiet /l*v " + journalMsi,
             }, Poste.Appels(installation));
             Assert.Equal(new[] { true, true, true }, etat.coches);
+            Assert.Equal(0, etat.messages);
             Assert.Equal(100, etat.barre);
             Assert.True(etat.terminer);
             Assert.True(etat.ferme);
             Assert.False(Directory.Exists(t));
             Assert.True(File.Exists(journalMsi));
+        }
+
+        [Fact]
+        public void Sans_vcredist_x86_ni_msiexec_l_installation_le_dit_et_va_jusqu_au_bout()
+        {
+            string installation = InstallationAvecRuntime();
+            File.Delete(Path.Combine(installation, "RUNTIME19", "vcredist_x86.exe"));
+            string chemin = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", string.Join(":", chemin.Split(':').Where(dossier => !dossier.EndsWith("msiexec"))));
+            try
+            {
+                var etat = Installer(installation);
+
+                /// un message pour vcredist_x86, un pour les paquets MSI
+                Assert.Equal(2, etat.messages);
+                Assert.False(etat.coches[1]);
+                Assert.True(etat.terminer);
+                Assert.False(Directory.Exists(Poste.DossierTemporaire));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", chemin);
+            }
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -40,6 +41,24 @@ namespace ai_negoce.Tests
         {
             string journal = Path.Combine(installation, "appels.log");
             return File.Exists(journal) ? File.ReadAllLines(journal) : new string[0];
+        }
+
+        /// Lance action en fermant chaque boîte de message qu'elle ouvre ; rend leur nombre.
+        public static int FermerLesMessages(Action action)
+        {
+            var messages = new HashSet<Form>();
+            using (var minuterie = new Timer { Interval = 100 })
+            {
+                minuterie.Tick += (s, e) =>
+                {
+                    foreach (Form message in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                        if (messages.Add(message))
+                            message.Close();
+                };
+                minuterie.Start();
+                action();
+            }
+            return messages.Count;
         }
 
         public static T Controle<T>(Form form, string nom) where T : Control

@@ -48,5 +48,23 @@ namespace ai_negoce.Tests
             foreach (string fichier in FichiersDuRar)
                 Assert.True(File.Exists(Path.Combine(installation, "RUNTIME19", fichier)), fichier);
         }
+
+        [Fact]
+        public void Un_RAR_encore_verrouille_est_signale_sans_planter()
+        {
+            string installation = Poste.NouveauDossierInstallation();
+            var form = new ExtractFileWin7(installation);
+            form.Show();
+            string rar = Poste.Controle<Label>(form, "cheminLabel").Text;
+            File.Copy(Path.Combine(Poste.Binaires, "data", "RUNTIME19.rar"), rar);
+
+            /// le fichier est encore ouvert, sans partage, par le navigateur qui l'écrit
+            int messages;
+            using (new FileStream(rar, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                messages = Poste.FermerLesMessages(Poste.Controle<Button>(form, "extraireButton").PerformClick);
+
+            Assert.Equal(1, messages);
+            Assert.True(form.IsDisposed);
+        }
     }
 }

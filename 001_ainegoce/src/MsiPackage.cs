@@ -1,4 +1,5 @@
 using Serilog;
+using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 
@@ -19,23 +20,31 @@ namespace ai_negoce.WindowsInstaller
         }
 
         /// Installe le paquet, le journal détaillé de msiexec allant dans installLog.
-        /// Un échec est journalisé, sans exception.
+        /// Un échec, code de sortie ou msiexec qui ne se lance pas, est journalisé, sans exception.
         public void Install()
         {
             Directory.CreateDirectory(Path.GetDirectoryName(installLog));
             Log.Information("msiexec : installation de {Package}, journal {InstallLog}", package, installLog);
 
-            using (Process msiexec = Process.Start(new ProcessStartInfo
+            try
             {
-                UseShellExecute = true,
-                WorkingDirectory = "C:\\Windows\\System32",
-                Verb = "runas",
-                FileName = "msiexec",
-                Arguments = "/i \"" + package + "\" /quiet /l*v \"" + installLog + "\""
-            }))
+                using (Process msiexec = Process.Start(new ProcessStartInfo
+                {
+                    UseShellExecute = true,
+                    WorkingDirectory = "C:\\Windows\\System32",
+                    Verb = "runas",
+                    FileName = "msiexec",
+                    Arguments = "/i \"" + package + "\" /quiet /l*v \"" + installLog + "\""
+                }))
+                {
+                    msiexec.WaitForExit();
+                    Log.Information("msiexec : fin de l'installation de {Package}, code de sortie {ExitCode}", package, msiexec.ExitCode);
+                }
+            }
+            catch (Win32Exception ex)
             {
-                msiexec.WaitForExit();
-                Log.Information("msiexec : fin de l'installation de {Package}, code de sortie {ExitCode}", package, msiexec.ExitCode);
+                /// msiexec ne s'est pas lancé (introuvable, ou élévation refusée)
+                Log.Error(ex, "msiexec : {Package} non installé", package);
             }
         }
     }

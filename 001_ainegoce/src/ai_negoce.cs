@@ -259,7 +259,7 @@ namespace ai_negoce
                 ProgressBar_progress(45);
                 VisualCPPCheck.Checked = true;
             }
-            catch (IOException e)
+            catch (Exception e)
             {
 
 
@@ -269,17 +269,17 @@ namespace ai_negoce
             
       
 
-            Process.Start(new ProcessStartInfo
-            {
-                UseShellExecute = true,
-                WorkingDirectory = "C:\\Windows\\System32",
-                Verb = "runas",
-                FileName = "msiexec",
-                Arguments = "/i \"" + targetPath + "\\PBCLTRT190.msi\" /quiet"
-            }).WaitForExit();
-
             try
             {
+                Process.Start(new ProcessStartInfo
+                {
+                    UseShellExecute = true,
+                    WorkingDirectory = "C:\\Windows\\System32",
+                    Verb = "runas",
+                    FileName = "msiexec",
+                    Arguments = "/i \"" + targetPath + "\\PBCLTRT190.msi\" /quiet"
+                }).WaitForExit();
+
                 if(Environment.Is64BitOperatingSystem == true)
                 {
 

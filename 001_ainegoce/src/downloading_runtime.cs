@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Net;
 using System.Windows.Forms;
 using System.Threading;
@@ -39,6 +40,7 @@ namespace ai_negoce
             using (WebClient wc = new WebClient())
             {
                 wc.DownloadProgressChanged += wc_DownloadProgressChanged;
+                wc.DownloadFileCompleted += wc_DownloadFileCompleted;
                 wc.DownloadFileAsync(
                 // Param1 = Link of file
                        new System.Uri("https://vendor.example/wp-content/uploads/2021/11/RUNTIME19.rar"),
@@ -54,46 +56,59 @@ namespace ai_negoce
         private  void wc_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
 
-            this.sizeOfFile.Text = (Convert.ToInt64(e.TotalBytesToReceive / (1024F * 1024F))
+            this.sizeOfFile.Text = ((e.TotalBytesToReceive / (1024F * 1024F))
                 .ToString("F1")) + "Mb";
 
             this.progressBarPlus1.Value =  e.ProgressPercentage;
 
 
-            if (this.progressBarPlus1.Value == this.progressBarPlus1.Maximum)
+        }
+
+        /// Le fichier est entièrement écrit et fermé : on l'extrait, sauf si le téléchargement a échoué.
+        private void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            if (e.Error == null)
             {
                 extract_file(sourcePath);
                 this.Close();
             }
-
-
         }
         /// Extrait RUNTIME19.rar du dossier sourcePath dans son sous-dossier RUNTIME19.
         internal static void extract_file(string sourcePath)
         {
             Thread.Sleep(1000);
-            var archive = NUnrar.Archive.RarArchive.Open(sourcePath + "\\RUNTIME19.rar");
-            var outputFolder = sourcePath + "\\RUNTIME19\\";
-
-            if (!(System.IO.Directory.Exists(outputFolder)))
+            try
             {
-                System.IO.Directory.CreateDirectory(outputFolder);
+                using (var archive = NUnrar.Archive.RarArchive.Open(sourcePath + "\\RUNTIME19.rar"))
+                {
+                    var outputFolder = sourcePath + "\\RUNTIME19\\";
 
+                    if (!(System.IO.Directory.Exists(outputFolder)))
+                    {
+                        System.IO.Directory.CreateDirectory(outputFolder);
+
+                    }
+
+                    foreach (var entry in archive.Entries)
+                    {
+
+                        try
+                        {
+                            var fileName = System.IO.Path.GetFileName(entry.FilePath);
+                            entry.WriteToFile(outputFolder + fileName, NUnrar.Common.ExtractOptions.Overwrite | NUnrar.Common.ExtractOptions.ExtractFullPath);
+                        }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show("extract_file : " + ex.Message);
+                        }
+
+                    }
+                }
             }
-
-            foreach (var entry in archive.Entries)
+            catch (Exception ex)
             {
-
-                try
-                {
-                    var fileName = System.IO.Path.GetFileName(entry.FilePath);
-                    entry.WriteToFile(outputFolder + fileName, NUnrar.Common.ExtractOptions.Overwrite | NUnrar.Common.ExtractOptions.ExtractFullPath);
-                }
-                catch (Exception)
-                {
-                    MessageBox.Show("extract_file");
-                }
-
+                /// RUNTIME19.rar introuvable, verrouillé ou illisible
+                MessageBox.Show("extract_file : " + ex.Message);
             }
         }
 

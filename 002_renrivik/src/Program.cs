@@ -150,10 +150,12 @@ namespace renrivik
               (Exception ex)
             {
                 MessageBox.Show("Erreur d'envoi : ♣ " + ex.Message, "Mail :" + "\n" + s_to);
+                // The mail was not sent: the next send date stays as it is.
+                myConnection.Close();
+                return;
             }
 
-            // This runs even when sending failed, because the catch above only shows the error.
-            // The next send date is then moved forward anyway.
+            // Reached only after a successful send: the next send date moves forward.
             if ((blnMailing == true))
             {
                 SqlCommand MyCommand1;

@@ -1,5 +1,6 @@
 // Remplaçant de la bibliothèque NUnrar, que le registre ne sert pas : seuls les membres
 // qu'appelle downloading_runtime, la lecture et l'extraction étant faites par SharpCompress.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using NUnrar.Common;
@@ -8,7 +9,7 @@ using SharpCompress.Common;
 
 namespace NUnrar.Archive
 {
-    public class RarArchive
+    public class RarArchive : IDisposable
     {
         readonly SharpCompress.Archives.Rar.RarArchive archive;
 
@@ -27,6 +28,12 @@ namespace NUnrar.Archive
         public IEnumerable<RarArchiveEntry> Entries
         {
             get { return archive.Entries.Select(entry => new RarArchiveEntry(entry)); }
+        }
+
+        /// Ferme le fichier de l'archive.
+        public void Dispose()
+        {
+            archive.Dispose();
         }
     }
 
