@@ -15,7 +15,7 @@ travail=/tmp/ai_negoce
 installation=$travail/installation
 rm -rf "$travail"
 mkdir -p "$travail/runtime" "$travail/poste/C:/Windows/System32"
-dotnet build -nologo -v q "$racine/001_ainegoce/ai_negoce.csproj" -o "$installation"
+dotnet build -nologo -v q "$racine/ai_negoce/ai_negoce.csproj" -o "$installation"
 dotnet build -nologo -v q "$racine/stubs/setup/setup.csproj" -o "$travail/setup"
 
 # Le runtime : les programmes d'installation (remplaçants) et les deux paquets MSI.
