@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using Microsoft.Win32;
 using System.Data;
 using System.Text;
-using System.Globalization;
 
 
 namespace renrivik
@@ -15,14 +14,14 @@ namespace renrivik
     {
         private static void Main(string[] args)
         {
-            // 768 = TLS 1.1, 3072 = TLS 1.2 (not named in the .NET 4.0 enumeration)
+            // TLS 1.0, 1.1 and 1.2
             System.Net.ServicePointManager.SecurityProtocol = System.Net.SecurityProtocolType.Tls
-                | (System.Net.SecurityProtocolType)768
-                | (System.Net.SecurityProtocolType)3072;
+                | System.Net.SecurityProtocolType.Tls11
+                | System.Net.SecurityProtocolType.Tls12;
 
             string[] cli = new String[19];
             // With no arguments, the program shows a notice and exits with code 0.
-            if ((args == null || args.Length == 0))
+            if (args == null || args.Length == 0)
             {
                 MessageBox.Show("no parameter found to send your Email");
                 Environment.Exit(0);
@@ -32,7 +31,7 @@ namespace renrivik
                 // Everything arrives as one argument split on '*', and at least 19 fields are
                 // needed. Fewer fields throw IndexOutOfRangeException here, outside the try block,
                 // so no error notice is shown.
-                cli = args[0].Split(Convert.ToChar("*"));
+                cli = args[0].Split('*');
             }
 
             string s_to = "";
@@ -43,8 +42,6 @@ namespace renrivik
             string dsrsrvsql = cli[15].Substring(1, cli[15].Length - 2);
             string dspasswordsql = cli[16].Substring(1, cli[16].Length - 2);
             string dscodedossier = cli[17].Substring(1, cli[17].Length - 2);
-            CultureInfo CurrentCulture = new CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name);
-            DateTime objToday = System.DateTime.Today;
             string prochainedossier = "";
             // Mailing mode needs a next-send value longer than one character once its delimiters
             // are removed. For example, "'x'" leaves "x" and is ignored.
@@ -60,7 +57,11 @@ namespace renrivik
             // The database connection is opened before the send and outside the try block. If the
             // server or password is wrong, the program stops before any mail goes out.
             SqlConnection myConnection = new SqlConnection();
-            { if (blnMailing == true) { myConnection = new SqlConnection("Server=" + dsrsrvsql + ";Database=soltatran;User=appuser;Password=" + dspasswordsql + ";"); myConnection.Open(); } }
+            if (blnMailing)
+            {
+                myConnection = new SqlConnection("Server=" + dsrsrvsql + ";Database=soltatran;User=appuser;Password=" + dspasswordsql + ";");
+                myConnection.Open();
+            }
 
 
             try
@@ -70,65 +71,63 @@ namespace renrivik
                 // an empty string for the texts and 0 for Port and AuthMethod.
                 key = Registry.CurrentUser.CreateSubKey("Software\\TeamSybase\\pbnismtp");
 
-                string str1 = Convert.ToString(key.GetValue("Server"));
-                string str2 = Convert.ToString(key.GetValue("Userid"));
-                string str3 = Convert.ToString(key.GetValue("Password"));
-                int int1 = Convert.ToInt32(key.GetValue("Port"));
-                int int2 = Convert.ToInt32(key.GetValue("AuthMethod"));
+                string server = Convert.ToString(key.GetValue("Server"));
+                string userid = Convert.ToString(key.GetValue("Userid"));
+                string password = Convert.ToString(key.GetValue("Password"));
+                int port = Convert.ToInt32(key.GetValue("Port"));
+                int authMethod = Convert.ToInt32(key.GetValue("AuthMethod"));
                 key.Close();
 
 
 
 
                 MailMessage Email = new MailMessage();
-                string _From;
-                _From = cli[13].Substring(1, cli[13].Length - 2);
+                string field;
+                field = cli[13].Substring(1, cli[13].Length - 2);
 
                 Email.IsBodyHtml = true;
-                SmtpClient smp = new SmtpClient(str1);
+                SmtpClient smtp = new SmtpClient(server);
                 Email.BodyEncoding = Encoding.Default;
-                smp.UseDefaultCredentials = true;
-                _From = cli[7].Substring(1, cli[7].Length - 2);
+                smtp.UseDefaultCredentials = true;
+                field = cli[7].Substring(1, cli[7].Length - 2);
                 // An empty sender field falls back to the registry user id.
-                if (_From.Trim().Length == 0)
-                    Email.From = new MailAddress(str2);
+                if (field.Trim().Length == 0)
+                    Email.From = new MailAddress(userid);
                 else
-                    Email.From = new MailAddress(_From);
+                    Email.From = new MailAddress(field);
 
-                _From = cli[5].Substring(1, cli[5].Length - 2);
                 s_to = cli[5].Substring(1, cli[5].Length - 2);
                 Email.To.Add(s_to);
-                _From = cli[9].Substring(1, cli[9].Length - 2);
+                field = cli[9].Substring(1, cli[9].Length - 2);
                 s_cc = cli[9].Substring(1, cli[9].Length - 2);
-                if (_From.Trim().Length != 0)
+                if (field.Trim().Length != 0)
                     Email.CC.Add(s_cc);
-                _From = cli[11].Substring(1, cli[11].Length - 2);
-                string _Test_Email_File = cli[11].Substring(1, cli[11].Length - 2);
-                if (_From.Trim().Length != 0)
-                    Email.Bcc.Add(_From);
-                _From = cli[4].Substring(1, cli[4].Length - 2);
-                Email.Subject = _From;
+                field = cli[11].Substring(1, cli[11].Length - 2);
+                if (field.Trim().Length != 0)
+                    Email.Bcc.Add(field);
+                field = cli[4].Substring(1, cli[4].Length - 2);
+                Email.Subject = field;
 
 
-                _From = cli[1].Substring(1, cli[1].Length - 2);
-                Email.Body = "<h3>" + _From + "</h3></br>";
-                _From = cli[2].Substring(1, cli[2].Length - 2) + "\n";
+                field = cli[1].Substring(1, cli[1].Length - 2);
+                Email.Body = "<h3>" + field + "</h3></br>";
+                field = cli[2].Substring(1, cli[2].Length - 2) + "\n";
 
-                Email.Body = Email.Body + _From + "</br>";
-                _From = cli[3].Substring(1, cli[3].Length - 2);
-                Email.Body = Email.Body + _From + "</br>";
+                Email.Body = Email.Body + field + "</br>";
+                field = cli[3].Substring(1, cli[3].Length - 2);
+                Email.Body = Email.Body + field + "</br>";
                 // Field 0 is the attachment path and loses only its last character, unlike the
                 // other fields.
-                _From = cli[0].Substring(0, cli[0].Length - 1);
-                Attachment PJ = new Attachment(_From);             
+                field = cli[0].Substring(0, cli[0].Length - 1);
+                Attachment PJ = new Attachment(field);             
          
                 Email.Attachments.Add(PJ);
                
-                _From = cli[8].Substring(1, cli[8].Length - 2);
-                 _From = cli[12].Substring(1, cli[12].Length - 2);
-                smp.Port = int1;
-                smp.Credentials = new NetworkCredential(str2, str3);
-                smp.EnableSsl = true;
+                field = cli[8].Substring(1, cli[8].Length - 2);
+                field = cli[12].Substring(1, cli[12].Length - 2);
+                smtp.Port = port;
+                smtp.Credentials = new NetworkCredential(userid, password);
+                smtp.EnableSsl = true;
                 // Priority is High only for the exact, case-sensitive text "yes".
                 if (cli[13].Substring(1, cli[13].Length - 2) != "yes")
                 {
@@ -138,7 +137,7 @@ namespace renrivik
                 {
                     Email.Priority = MailPriority.High;
                 }
-                smp.Send(Email);
+                smtp.Send(Email);
                 // The success notice appears only for an exact "yes" and only after Send returns
                 // without an exception.
                 if (cli[14].Substring(1, cli[14].Length - 2) == "yes")
@@ -146,8 +145,7 @@ namespace renrivik
                     MessageBox.Show("E-mail envoyé à " + cli[5].Substring(1, cli[5].Length - 2) + " avec succès!", "Mail :");
                 }
             }
-            catch
-              (Exception ex)
+            catch (Exception ex)
             {
                 MessageBox.Show("Erreur d'envoi : ♣ " + ex.Message, "Mail :" + "\n" + s_to);
                 // The mail was not sent: the next send date stays as it is.
@@ -156,7 +154,7 @@ namespace renrivik
             }
 
             // Reached only after a successful send: the next send date moves forward.
-            if ((blnMailing == true))
+            if (blnMailing)
             {
                 SqlCommand MyCommand1;
                 MyCommand1 = new SqlCommand("update Dossier set date_prochain_envoi=@prochain where code=@code", myConnection);
