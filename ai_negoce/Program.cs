@@ -21,12 +21,12 @@ namespace ai_negoce
                 Application.Run(form);
         }
 
-        /// Crée le formulaire de l'installeur pour le dossier d'installation sourcePath_2,
+        /// Crée le formulaire de l'installeur pour le dossier d'installation installPath,
         /// avec ce que le registre dit de la machine.
-        internal static ai_negoce creer_formulaire(string sourcePath_2)
+        internal static ai_negoce creer_formulaire(string installPath)
         {
             /// le dossier où downloading_runtime extrait RUNTIME19.rar
-            string sourcePath = sourcePath_2.ToLower().Replace("\\negoce", "") + "\\RUNTIME19";
+            string sourcePath = installPath.ToLower().Replace("\\negoce", "") + "\\RUNTIME19";
 
             bool framework_4_exist = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\NET Framework Setup\\NDP\\v4\\Full") != null;
             bool MVisualCpp2010_exist = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Microsoft\\VisualStudio\\10.0\\VC\\VCRedist\\x86") != null;
@@ -34,7 +34,7 @@ namespace ai_negoce
                 "HKEY_LOCAL_MACHINE\\SOFTWARE\\Microsoft\\Windows NT\\CurrentVersion", "ProductName", "")).Replace(" ", "");
             string[] OsVersionAndBuildTab = Environment.OSVersion.Version.ToString().Split('.');
 
-            return new ai_negoce("", "", Path.GetTempPath(), sourcePath, sourcePath_2, "PBCLTRT190.msi", "", "false",
+            return new ai_negoce("", "", Path.GetTempPath(), sourcePath, installPath, "PBCLTRT190.msi", "", "false",
                 framework_4_exist, MVisualCpp2010_exist, OsVersionAndBuildTab, Directory.Exists(sourcePath), WindowsVersion);
         }
     }

@@ -17,17 +17,17 @@ namespace ai_negoce
         string targetPath;
         string result_temp_path;
         string sourcePath;
-        string sourcePath_2;
+        string installPath;
         string fileName;
         string destFile;
-        string boolean_var;
+        string runtime_installed;
         bool framework_4_exist;
         bool MVisualCpp2010_exist;
         string[] OsVersionAndBuildTab;
 
      
-        public ai_negoce(string app_stat, string targetPath, string result_temp_path, string sourcePath, string sourcePath_2,
-                                         string fileName, string destFile, string boolean_var, bool framework_4_exist,
+        public ai_negoce(string app_stat, string targetPath, string result_temp_path, string sourcePath, string installPath,
+                                         string fileName, string destFile, string runtime_installed, bool framework_4_exist,
                                          bool MVisualCpp2010_exist, string[] OsVersionAndBuildTab, bool RuntimeFolderExist, string WindowsVersion)
         {
             
@@ -47,10 +47,10 @@ namespace ai_negoce
             this.targetPath = targetPath;
             this.result_temp_path = result_temp_path;
             this.sourcePath = sourcePath;                   // PB-Runtime
-            this.sourcePath_2 = sourcePath_2;              // installation folder
+            this.installPath = installPath;              // installation folder
             this.fileName = fileName;                   // file's name
             this.destFile = destFile;                    // copied files full path
-            this.boolean_var = boolean_var;
+            this.runtime_installed = runtime_installed;
             this.framework_4_exist = framework_4_exist;  // boolean var shows if .net framework 4 is already installed
             this.MVisualCpp2010_exist = MVisualCpp2010_exist;
             this.OsVersionAndBuildTab = OsVersionAndBuildTab;
@@ -58,7 +58,7 @@ namespace ai_negoce
 /////////////////////////////////////////// search if the RUNTIME folder.RAR is already exists or not 
             if (RuntimeFolderExist == false && WindowsVersion.ToLower().Contains("windows7") == false && WindowsVersion.ToLower().Contains("windows8") == false)
             {
-                downloading_runtime win = new downloading_runtime(sourcePath_2);
+                downloading_runtime win = new downloading_runtime(installPath);
                 win.ShowDialog();
             }
             else if (RuntimeFolderExist == false)
@@ -67,7 +67,7 @@ namespace ai_negoce
                     "\nVous devez télécharger le 'RUNTIME19.rar' manuellement. \n Merci de votre compréhension.", "System Error",
                     MessageBoxButtons.OK, MessageBoxIcon.Error);
 
-                ExtractFileWin7 Runtimefolder = new ExtractFileWin7(sourcePath_2);
+                ExtractFileWin7 Runtimefolder = new ExtractFileWin7(installPath);
                 Runtimefolder.ShowDialog();
             }
 
@@ -144,10 +144,7 @@ namespace ai_negoce
             install();
 
             /// ai-negoce progress bar shows 100 %
-            int remaining = progressBar1.Value;
-            int x = 100 - remaining;
-            
-            ProgressBar_progress(x);
+            ProgressBar_progress(progressBar1.Maximum - progressBar1.Value);
 
             endingLabel.Visible = true;
             endingButton.Enabled = true;
@@ -300,7 +297,7 @@ namespace ai_negoce
             }
 
             pbRuntimeCheck.Checked = true;
-            boolean_var = "true";
+            runtime_installed = "true";
             Thread.Sleep(1000);
 
             ProgressBar_progress(10);
@@ -326,7 +323,7 @@ namespace ai_negoce
             installer.Install();
 
             pbRuntimeCheck.Checked = true;
-            boolean_var = "true";
+            runtime_installed = "true";
             Thread.Sleep(1000);
 
             ProgressBar_progress(10);

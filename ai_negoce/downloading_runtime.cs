@@ -9,18 +9,12 @@ namespace ai_negoce
     public partial class downloading_runtime : Form
     {
         string sourcePath;
-    
-        DateTime lastUpdate;
-        long lastBytes = 0;
 
         public downloading_runtime(string sourcePath)
         {
-            this.sourcePath = sourcePath;
             ///   * on cas ou le raccourci n'est pas valide
             /// ce potentiel problmème est résolue
             ///  Soucis est réglé par une simple assurance
-            this.sourcePath = sourcePath.Replace("\\NEGOCE", "");
-            this.sourcePath = sourcePath.Replace("\\Negoce", "");
             this.sourcePath = sourcePath.ToLower().Replace("\\negoce", "");
 
             InitializeComponent();
@@ -33,7 +27,6 @@ namespace ai_negoce
 
         private  void start_Downloading()
         {
-            WebClient webClient = new WebClient();
             ServicePointManager.Expect100Continue = true;
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls12;
 
